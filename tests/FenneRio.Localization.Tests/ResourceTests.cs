@@ -11,6 +11,7 @@ namespace FenneRio.Localization.Tests
     {
         [Theory]
         [InlineData(typeof(AppPageModelResources))]
+        [InlineData(typeof(AppServicesResources))]
         public void EveryStringPropertyGivesText(Type resources)
         {
             var properties = resources.GetProperties(BindingFlags.Public | BindingFlags.Static)
@@ -25,6 +26,12 @@ namespace FenneRio.Localization.Tests
             Assert.Equal(
                 "First name is too long. Please input it between 1 - 30 characters or leave it blank",
                 string.Format(AppPageModelResources.FirstNameMaxLenPrompt, "is too long", 1, 30));
+        }
+
+        [Fact]
+        public void ServicesNewMessageCountFormatsTheCount()
+        {
+            Assert.Equal("You have 3 new message(s).", string.Format(AppServicesResources.NewMessageCount, 3));
         }
 
         [Fact]
