@@ -12,6 +12,7 @@ namespace FenneRio.Localization.Tests
         [Theory]
         [InlineData(typeof(AppPageModelResources))]
         [InlineData(typeof(AppServicesResources))]
+        [InlineData(typeof(ErrorStringResources))]
         public void EveryStringPropertyGivesText(Type resources)
         {
             var properties = resources.GetProperties(BindingFlags.Public | BindingFlags.Static)
@@ -32,6 +33,13 @@ namespace FenneRio.Localization.Tests
         public void ServicesNewMessageCountFormatsTheCount()
         {
             Assert.Equal("You have 3 new message(s).", string.Format(AppServicesResources.NewMessageCount, 3));
+        }
+
+        [Fact]
+        public void ErrorCodeLooksUpItsMessage()
+        {
+            Assert.Equal(ErrorStringResources.ERR_NETWORK_NOT_AVAILABLE, ErrorStringResources.ResourceManager.GetString("ERR_NETWORK_NOT_AVAILABLE"));
+            Assert.Null(ErrorStringResources.ResourceManager.GetString("ERR_NO_SUCH_CODE"));
         }
 
         [Fact]
