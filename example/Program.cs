@@ -27,7 +27,15 @@ if (text == null)
     return 1;
 }
 
-Console.WriteLine(args.Length > 2 ? string.Format(text, args[2..]) : text);
+try
+{
+    Console.WriteLine(args.Length > 2 ? string.Format(text, args[2..]) : text);
+}
+catch (FormatException)
+{
+    Console.Error.WriteLine($"{args[0]}.{args[1]} takes more format arguments than the {args.Length - 2} given");
+    return 1;
+}
 return 0;
 
 class ConsoleLocalize : ILocalize
